@@ -1,0 +1,102 @@
+using GameData;
+using UnityEngine;
+using System;
+using UnityEngine.SocialPlatforms;
+
+namespace GameData
+{
+    public class User
+    {
+        private string _uid;
+        private int _avatar;
+
+        public string Name;
+        public int Wins;
+        public int DailyWins;
+        public DateTime Day;
+        public int Lose;
+
+        public int Achivements;
+		public int ResetCount;
+		public int HelpCount;
+        public string[] Friends = new string[0];
+
+        public string UID
+        {
+            // With no stored id the device identifier stands in, so tournament and winner matching
+            // fall back to it.
+            get { return string.IsNullOrEmpty(_uid) ? SystemInfo.deviceUniqueIdentifier : _uid;}
+            set { _uid = value; }
+        }
+
+        public Avatar Avatar 
+        { 
+            // Throws if the stored index is outside the avatar array.
+            get {return Avatars.items[_avatar];} 
+            set { _avatar = value.Id; }
+        }
+
+        public void Save()
+        {
+            PlayerPrefs.SetInt("pw", Wins);
+            PlayerPrefs.SetInt("pl", Lose);
+            PlayerPrefs.SetString("pn", Name);
+            PlayerPrefs.SetInt("pa", _avatar);
+            PlayerPrefs.SetInt("pdw", DailyWins);
+            PlayerPrefs.SetInt("pl", Lose);
+            
+			PlayerPrefs.SetInt ("ResetCount", ResetCount);
+			PlayerPrefs.SetInt ("HelpCount", HelpCount);
+
+			// Stored as a short date string in the current culture and read back with
+			// DateTime.Parse, so culture must match between save and load.
+			PlayerPrefs.SetString("pd", Day.ToShortDateString());
+            PlayerPrefs.Save();
+        }
+
+        public void Load()
+        {
+            _avatar = PlayerPrefs.GetInt("pa", 0);
+            Name = PlayerPrefs.GetString("pn", "Player");
+            Wins = PlayerPrefs.GetInt("pw", 0);
+            DailyWins = PlayerPrefs.GetInt("pdw", 0);
+            Lose = PlayerPrefs.GetInt("pl", 0);
+            
+			ResetCount = PlayerPrefs.GetInt ("ResetCount", 0);
+			HelpCount = PlayerPrefs.GetInt ("HelpCount", 0);
+
+			if(PlayerPrefs.HasKey("pd"))
+            {
+                Day = DateTime.Parse( PlayerPrefs.GetString("pd"));
+            }
+            else
+            {
+                Day = DateTime.UtcNow;
+            }
+
+            // Only the day of year is compared, so the same date a year later does not reset daily
+            // wins.
+            if(Day.DayOfYear != DateTime.UtcNow.DayOfYear)
+            {
+                Day = DateTime.UtcNow;
+                DailyWins = 0;
+                Save();
+            }
+        }
+
+        public void AddWin()
+        {
+            Wins ++;
+
+            // Resets the daily count before incrementing, so the first win of a new day gives 1.
+            if (Day.DayOfYear != DateTime.UtcNow.DayOfYear)
+            {
+                Day = DateTime.UtcNow;
+                DailyWins = 0;
+            }
+
+            DailyWins ++;
+            Save();
+        }
+    }
+}
