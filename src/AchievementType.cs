@@ -1,0 +1,9 @@
+namespace GameData
+{
+    public enum AchievementType
+    {
+        Wins,
+        Stars,
+        Tournament
+    }
+}
