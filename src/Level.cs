@@ -75,15 +75,14 @@ namespace GameData
 			// Star only ever turns on: a stored zero never clears a star already set.
 			Star = hash.ToInt("Star") !=0 || Star;
 			// Zero means no result yet, so the first stored value is always taken; after that only
-			// a smaller step count replaces it.
-			if(Steps == 0 || hash.ToInt("Steps") < Steps)
+			// a smaller step count replaces it, and a stored zero leaves the record.
+			if(Steps == 0 || hash.ToInt("Steps") < Steps && hash.ToInt("Steps") != 0)
 			{
 				Steps = hash.ToInt("Steps"); 
 			}
 
-			// Same keep-the-lowest rule as Steps; a stored zero also replaces any value, so an
-			// empty prefs entry resets the record.
-			if(BestSteps == 0 || hash.ToInt("BestSteps") < BestSteps)
+			// Same keep-the-lowest rule as Steps.
+			if(BestSteps == 0 || hash.ToInt("BestSteps") < BestSteps && hash.ToInt("BestSteps") != 0)
 			{
 				BestSteps = hash.ToInt("BestSteps"); 
 			}

@@ -45,11 +45,15 @@ namespace GameData
             get
             {
                 DateTime date = DateTime.UtcNow;
-                // Day 1 to 6 is index 0, so the first period ends on day 8; the last period of a
-                // year can run past 31 December, while Id changes on 1 January.
+                // Day 1 to 6 is index 0, so the first period ends when day 7 begins; the last
+                // period of a year ends on 1 January, when Id changes too.
                 int tournamentIndex = date.DayOfYear / TournamentDays;
                 DateTime tournamentEnd = new DateTime(date.Year, 1, 1);
-                tournamentEnd = tournamentEnd.AddDays((tournamentIndex + 1) * TournamentDays);
+                tournamentEnd = tournamentEnd.AddDays((tournamentIndex + 1) * TournamentDays - 1);
+                if (tournamentEnd.Year > date.Year)
+                {
+                    tournamentEnd = new DateTime(date.Year + 1, 1, 1);
+                }
                 return (int)(tournamentEnd - date).TotalSeconds;
             }
         }

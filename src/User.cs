@@ -74,9 +74,8 @@ namespace GameData
                 Day = DateTime.UtcNow;
             }
 
-            // Only the day of year is compared, so the same date a year later does not reset daily
-            // wins.
-            if(Day.DayOfYear != DateTime.UtcNow.DayOfYear)
+            // A stored day other than today's date resets daily wins.
+            if(Day.Date != DateTime.UtcNow.Date)
             {
                 Day = DateTime.UtcNow;
                 DailyWins = 0;
@@ -89,7 +88,7 @@ namespace GameData
             Wins ++;
 
             // Resets the daily count before incrementing, so the first win of a new day gives 1.
-            if (Day.DayOfYear != DateTime.UtcNow.DayOfYear)
+            if (Day.Date != DateTime.UtcNow.Date)
             {
                 Day = DateTime.UtcNow;
                 DailyWins = 0;
