@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 using UnityEngine.SocialPlatforms;
 
 namespace GameData
@@ -51,12 +52,7 @@ namespace GameData
             {
                 return;
             }
-            // Only a value equal to Target is stored; any other value leaves Value unchanged but
-            // still reports and saves.
-            if(value == Target)
-            {
-                Value = value;
-            }
+            Value = value;
             CheckProgress();
             SaveData();
         }
@@ -129,8 +125,8 @@ namespace GameData
             Value = PlayerPrefs.GetInt("ach_" + Id, 0);
             if(PlayerPrefs.HasKey("ach_" + Id + "_d"))
             {
-                // Saved with local-culture ToString, so parsing depends on the same culture.
-                LastReport = DateTime.Parse(PlayerPrefs.GetString("ach_" + Id + "_d"));
+                // Saved and read in the invariant culture, whatever the device's culture.
+                LastReport = DateTime.Parse(PlayerPrefs.GetString("ach_" + Id + "_d"), CultureInfo.InvariantCulture);
             }
             else
             {
@@ -144,7 +140,7 @@ namespace GameData
             // CheckData.
             LastReport = DateTime.Now;
             PlayerPrefs.SetInt("ach_" + Id, Value);
-            PlayerPrefs.SetString("ach_" + Id + "_d", LastReport.ToString());
+            PlayerPrefs.SetString("ach_" + Id + "_d", LastReport.ToString(CultureInfo.InvariantCulture));
         }
     }
 }

@@ -1,6 +1,7 @@
 using GameData;
 using UnityEngine;
 using System;
+using System.Globalization;
 using UnityEngine.SocialPlatforms;
 
 namespace GameData
@@ -48,9 +49,9 @@ namespace GameData
 			PlayerPrefs.SetInt ("ResetCount", ResetCount);
 			PlayerPrefs.SetInt ("HelpCount", HelpCount);
 
-			// Stored as a short date string in the current culture and read back with
-			// DateTime.Parse, so culture must match between save and load.
-			PlayerPrefs.SetString("pd", Day.ToShortDateString());
+			// Stored as a short date string in the invariant culture and read back in it, so a change
+			// of the device's culture between save and load does not change the date.
+			PlayerPrefs.SetString("pd", Day.ToString("d", CultureInfo.InvariantCulture));
             PlayerPrefs.Save();
         }
 
@@ -67,7 +68,7 @@ namespace GameData
 
 			if(PlayerPrefs.HasKey("pd"))
             {
-                Day = DateTime.Parse( PlayerPrefs.GetString("pd"));
+                Day = DateTime.Parse( PlayerPrefs.GetString("pd"), CultureInfo.InvariantCulture);
             }
             else
             {

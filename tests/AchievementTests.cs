@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using GameData;
 using UnityEngine;
@@ -24,8 +25,13 @@ public class AchievementTests
     {
         Achievement achievement = Item("lng_achievement_2");
         Engine.Start();
+        // The device's language changes between the progress and the next start.
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("en-US");
         achievement.AddProgress(40);
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         Engine.Start();
+        CultureInfo.CurrentCulture = culture;
         Assert.Equal(40, achievement.Value);
 
         achievement.AddProgress(60);
@@ -41,13 +47,13 @@ public class AchievementTests
     {
         Achievement achievement = Item("lng_achievement_4");
         PlayerPrefs.SetInt("ach_" + achievement.Id, 15);
-        PlayerPrefs.SetString("ach_" + achievement.Id + "_d", DateTime.Now.AddDays(-2).ToString());
+        PlayerPrefs.SetString("ach_" + achievement.Id + "_d", DateTime.Now.AddDays(-2).ToString(CultureInfo.InvariantCulture));
         Engine.Start();
         achievement.AddProgress(3);
         Assert.Equal(3, achievement.Value);
 
         PlayerPrefs.SetInt("ach_" + achievement.Id, 15);
-        PlayerPrefs.SetString("ach_" + achievement.Id + "_d", DateTime.Now.AddHours(-1).ToString());
+        PlayerPrefs.SetString("ach_" + achievement.Id + "_d", DateTime.Now.AddHours(-1).ToString(CultureInfo.InvariantCulture));
         Engine.Start();
         achievement.AddProgress(1);
         Assert.Equal(16, achievement.Value);
@@ -68,12 +74,13 @@ public class AchievementTests
     }
 
     [Fact]
-    public void SetProgressStoresOnlyTheTarget()
+    public void SetProgressStoresTheValue()
     {
         Engine.Start();
         Achievement achievement = Item("lng_achievement_8");
         achievement.SetProgress(4);
-        Assert.Equal(0, achievement.Value);
+        Assert.Equal(4, achievement.Value);
+        Assert.False(achievement.completed);
         achievement.SetProgress(10);
         Assert.True(achievement.completed);
         Engine.Start();

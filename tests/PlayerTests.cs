@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using GameData;
 using UnityEngine;
 using Xunit;
@@ -21,9 +22,14 @@ public class PlayerTests
         Assert.Equal(0, Blitz.Wins);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, Engine.User.UID);
 
+        // The device's language changes between the wins and the next start.
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("en-US");
         Engine.User.AddWin();
         Engine.User.AddWin();
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         Engine.Start();
+        CultureInfo.CurrentCulture = culture;
 
         Assert.Equal(2, Blitz.Wins);
         Assert.Equal(2, Blitz.DailyWins);
@@ -32,7 +38,7 @@ public class PlayerTests
     [Fact]
     public void DailyWinsStartAgainOnAnotherDate()
     {
-        string yearAgo = DateTime.UtcNow.AddYears(-1).ToShortDateString();
+        string yearAgo = DateTime.UtcNow.AddYears(-1).ToString("d", CultureInfo.InvariantCulture);
         PlayerPrefs.SetInt("pdw", 5);
         PlayerPrefs.SetString("pd", yearAgo);
         Engine.User.Load();
