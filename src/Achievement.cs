@@ -27,7 +27,7 @@ namespace GameData
         public float Progress
         {
             // Target 0 makes this divide by zero.
-            get { return (float)Value / (float)Target; }
+            get { return (float)Value / Target; }
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace GameData
         /// </summary>
         public Texture2D Texture { get { return ResolutionSwitchController.LoadTexture("ico/ico_" + (_id+1)); } }
         public Texture2D ChipTexture { get { return ResolutionSwitchController.LoadTexture("chip/chip_" + (_id + 1)); } }
-        public Texture2D DefaultChipTexture { get { return ResolutionSwitchController.LoadTexture("chip/chip_" + (0)); } }
+        public Texture2D DefaultChipTexture { get { return ResolutionSwitchController.LoadTexture("chip/chip_0"); } }
 
         /// <summary>
         /// Unlocked if the quest needs nothing, its achievement is done, or a flag was stored;
