@@ -1,8 +1,6 @@
-using GameData;
 using UnityEngine;
 using System;
 using System.Globalization;
-using UnityEngine.SocialPlatforms;
 
 namespace GameData
 {
@@ -44,7 +42,6 @@ namespace GameData
             PlayerPrefs.SetString("pn", Name);
             PlayerPrefs.SetInt("pa", _avatar);
             PlayerPrefs.SetInt("pdw", DailyWins);
-            PlayerPrefs.SetInt("pl", Lose);
             
 			PlayerPrefs.SetInt ("ResetCount", ResetCount);
 			PlayerPrefs.SetInt ("HelpCount", HelpCount);
